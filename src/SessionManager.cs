@@ -255,12 +255,13 @@ namespace Tracker_Dog
                     object[] o = sessions.Tables[0].Rows[0].ItemArray;
                     if (Convert.ToString(o[1]) != null)
                     {
-                        for (int i = 1; i < sessions.Tables[0].Rows.Count - 1; i++)
+                        for (int i = 1; i < sessions.Tables[0].Rows.Count; i++)
                         {
                             win.addNewTab();
                         }
                     }
-                    for (int i = 1; i < sessions.Tables[0].Rows.Count - 1; i++)
+                    edit.Navigate(Convert.ToString(o[1]));
+                    for (int i = 1; i < sessions.Tables[0].Rows.Count; i++)
                     {
                         object[] o2 = sessions.Tables[0].Rows[i].ItemArray;
 
@@ -288,18 +289,17 @@ namespace Tracker_Dog
                     object[] o = sessions.Tables[0].Rows[0].ItemArray;
                     if (Convert.ToString(o[1]) != null)
                     {
-                        for (int i = 1; i < sessions.Tables[0].Rows.Count - 1; i++)
+                        for (int i = 1; i < sessions.Tables[0].Rows.Count; i++)
                         {
                             win.addNewTab();
                         }
                     }
-                    for (int i = 1; i < sessions.Tables[0].Rows.Count - 1;i++)
+                    aedit.Navigate(Convert.ToString(o[1]));
+                    for (int i = 1; i < sessions.Tables[0].Rows.Count;i++)
                     {
                         object[] o2 = sessions.Tables[0].Rows[i].ItemArray;
 
-                        // This overload expects each tab to hold a Windows Forms WebBrowser.
-                        // VisitsPrevSession expects an AxWebBrowser.
-                        System.Windows.Forms.WebBrowser visit = (System.Windows.Forms.WebBrowser)win.tabControl1.TabPages[i].Controls[0];
+                        AxWebBrowser visit = (AxWebBrowser)win.tabControl1.TabPages[i].Controls[0];
                         visit.Navigate(Convert.ToString(o2[1]));
 
 

@@ -309,6 +309,7 @@ namespace Tracker_Dog
             this.txtUrl.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
             this.txtUrl.Name = "txtUrl";
             this.txtUrl.Size = new System.Drawing.Size(200, 25);
+            this.txtUrl.TextBox.MinimumSize = this.txtUrl.Size;
             this.txtUrl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUrl_KeyDown);
             // 
             // btnGo
@@ -326,6 +327,7 @@ namespace Tracker_Dog
             this.txtSearch.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(100, 25);
+            this.txtSearch.TextBox.MinimumSize = this.txtSearch.Size;
             this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
             // 
             // cmboSearchEngines

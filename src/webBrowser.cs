@@ -159,6 +159,7 @@ namespace Tracker_Dog
         {
             try
             {
+                sitechecker.ReplaceAdds(this);
             }
             catch (Exception ex)
             {
@@ -1416,9 +1417,9 @@ namespace Tracker_Dog
                 // Copies every file from the "Included Scripts" folder next to the executable into
                 // ScriptPath. File.Copy does not overwrite, so an existing name throws and ends
                 // the loop at that file.
-                if (Directory.Exists(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\")) + "\\" + includedscripts) && ScriptPath != null && Directory.Exists(ScriptPath))
+                if (Directory.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\" + includedscripts) && ScriptPath != null && Directory.Exists(ScriptPath))
                 {
-                    string[] files = Directory.GetFiles(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\")) + "\\" + includedscripts);
+                    string[] files = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath) + "\\" + includedscripts);
                     int c = 0;
                     while (c < files.Length)
                     {
@@ -1441,9 +1442,7 @@ namespace Tracker_Dog
             {
                 if (openScriptFileDialog.ShowDialog() == DialogResult.OK && openScriptFileDialog.FileName != null && ScriptPath != null && Directory.Exists(ScriptPath))
                 {
-                    // The name taken after the last backslash keeps that backslash, so it joins
-                    // the path as a second separator.
-                    File.Copy(openScriptFileDialog.FileName, ScriptPath + "\\" + openScriptFileDialog.FileName.Substring(openScriptFileDialog.FileName.LastIndexOf("\\")));
+                    File.Copy(openScriptFileDialog.FileName, ScriptPath + "\\" + Path.GetFileName(openScriptFileDialog.FileName));
                 }
 
             }
@@ -1466,7 +1465,7 @@ namespace Tracker_Dog
                         string currpath = paths[i];
                         // Same copy rule as above: a file already present in the chosen folder
                         // stops the backup at that file.
-                        File.Copy(currpath, fbdFolders.SelectedPath + "\\" + currpath.Substring(currpath.LastIndexOf("\\")));
+                        File.Copy(currpath, fbdFolders.SelectedPath + "\\" + Path.GetFileName(currpath));
                         i++;
                     }
                 }
@@ -1670,6 +1669,10 @@ namespace Tracker_Dog
                 // LoadedTime is refreshed by the timer tick. With a 1000 ms interval it counts
                 // whole ticks.
                 tlbLoadedTime.Text = "Loaded in " + Convert.ToString(LoadedTime) + "Seconds";
+                if (enabledsiteblocker)
+                {
+                    ReplaceAdds();
+                }
             }
             catch (Exception ex)
             {
