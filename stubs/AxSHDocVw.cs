@@ -224,6 +224,15 @@ namespace AxSHDocVw
             }
         }
 
+        /// <summary>
+        /// A click gives the control the keyboard, as on a page.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

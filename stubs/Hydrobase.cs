@@ -125,13 +125,40 @@ namespace Hydrobase
         }
 
         /// <summary>
-        /// Attaches the file into set and shows set.Tables[tableIndex] in the grid, so that the
-        /// grid's edits land in that table.
+        /// Attaches the file into set and shows set.Tables[tableIndex] in the grid. The grid holds
+        /// rows of its own (Mono's grid loses rows typed into a bound table) and every edit, added
+        /// or removed row is copied back into the table, so that the editors save what it shows.
         /// </summary>
         public void SendtoDataGrid(DataGridView grid, DataSet set, string path, int tableIndex)
         {
             AttachDataBaseinDataSet(set, path);
-            grid.DataSource = set.Tables[tableIndex];
+            DataTable table = set.Tables[tableIndex];
+            foreach (DataColumn column in table.Columns)
+            {
+                grid.Columns.Add(column.ColumnName, column.ColumnName);
+            }
+            foreach (DataRow row in table.Rows)
+            {
+                grid.Rows.Add(row.ItemArray);
+            }
+            Action copy = delegate
+            {
+                table.Rows.Clear();
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (!row.IsNewRow)
+                    {
+                        DataRow copied = table.Rows.Add();
+                        foreach (DataGridViewCell cell in row.Cells)
+                        {
+                            copied[cell.ColumnIndex] = cell.Value ?? DBNull.Value;
+                        }
+                    }
+                }
+            };
+            grid.CellValueChanged += delegate { copy(); };
+            grid.RowsAdded += delegate { copy(); };
+            grid.RowsRemoved += delegate { copy(); };
         }
     }
 }

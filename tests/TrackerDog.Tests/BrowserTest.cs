@@ -20,6 +20,7 @@ namespace Tracker_Dog.Tests
     /// </summary>
     public abstract class BrowserTest : IDisposable
     {
+        private System.Windows.Forms.Timer answer;
         protected readonly string dataHome = Path.Combine(Path.GetTempPath(), "trackerdog-" + Guid.NewGuid().ToString("N"));
 
         protected BrowserTest()
@@ -37,6 +38,10 @@ namespace Tracker_Dog.Tests
 
         public void Dispose()
         {
+            if (answer != null)
+            {
+                answer.Dispose();
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 form.Dispose();
@@ -160,27 +165,21 @@ namespace Tracker_Dog.Tests
         /// <summary>
         /// Answers the next file dialog with this path, as a user types it and presses Open or Save.
         /// </summary>
-        protected static void AnswerNextDialog(string path)
+        protected void AnswerNextDialog(string path)
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            bool seen = false;
-            timer.Interval = 300;
-            timer.Tick += delegate
+            answer = new System.Windows.Forms.Timer();
+            answer.Interval = 300;
+            answer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog == null)
+                if (dialog != null)
                 {
-                    if (seen)
-                    {
-                        timer.Dispose();
-                    }
-                    return;
+                    answer.Dispose();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
                 }
-                seen = true;
-                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             };
-            timer.Start();
+            answer.Start();
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Data;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,8 +11,7 @@ namespace Tracker_Dog.Tests
             webBrowser window = Start();
             Click(window, "optionsToolStripMenuItem");
             optionsForm editor = Opened<optionsForm>();
-            DataTable table = (DataTable)Field<DataGridView>(editor, "Grid").DataSource;
-            table.Rows.Add("True", "", "True", "False", "False");
+            Field<DataGridView>(editor, "Grid").Rows.Add("True", "", "True", "False", "False");
             Click(editor, "btnOK");
 
             Click(window, "newWindowToolStripMenuItem");
