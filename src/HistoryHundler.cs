@@ -117,14 +117,14 @@ namespace Tracker_Dog
         }
 
         /// <summary>
-        /// Makes the table again with no rows.
+        /// Deletes the file and makes the table again with no rows.
         /// </summary>
         public void Clear()
         {
             try
             {
-                ado.TableCreation(HydrobaseSDK.SDKBase.DataBasePath + @"\" + historydatafile + ".hbt",
-                    HistoryTags, Application.ProductName + " - " + Application.ProductVersion);
+                System.IO.File.Delete(HydrobaseSDK.SDKBase.DataBasePath + @"\" + historydatafile + ".hbt");
+                CreateHistoryList();
                 LoadList();
             }
             catch (Exception ex)

@@ -2,6 +2,7 @@
 // table of text columns, written as the data set's XML with its schema, so an empty table keeps its
 // columns.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -97,22 +98,14 @@ namespace Hydrobase
                     into.Columns.Add(column.ColumnName, column.DataType);
                 }
             }
+            HashSet<string> held = new HashSet<string>();
+            foreach (DataRow old in into.Rows)
+            {
+                held.Add(Values(old, from.Columns));
+            }
             foreach (DataRow row in from.Rows)
             {
-                bool held = false;
-                foreach (DataRow old in into.Rows)
-                {
-                    held = true;
-                    foreach (DataColumn column in from.Columns)
-                    {
-                        held = held && Convert.ToString(old[column.ColumnName]) == Convert.ToString(row[column]);
-                    }
-                    if (held)
-                    {
-                        break;
-                    }
-                }
-                if (!held)
+                if (held.Add(Values(row, from.Columns)))
                 {
                     DataRow added = into.NewRow();
                     foreach (DataColumn column in from.Columns)
@@ -122,6 +115,16 @@ namespace Hydrobase
                     into.Rows.Add(added);
                 }
             }
+        }
+
+        private static string Values(DataRow row, DataColumnCollection columns)
+        {
+            string values = "";
+            foreach (DataColumn column in columns)
+            {
+                values += Convert.ToString(row[column.ColumnName]) + "\n";
+            }
+            return values;
         }
 
         /// <summary>

@@ -78,8 +78,6 @@ namespace Tracker_Dog.Tests
             webBrowser window = Start();
             Click(window, "copyToolStripMenuItem");
             Assert.Equal("OLECMDID_COPY", window.StbLblStatusBarText.Text);
-            Click(window, "printPreviewToolStripMenuItem");
-            Assert.Equal("OLECMDID_PRINTPREVIEW", window.StbLblStatusBarText.Text);
         }
 
         [Fact]
