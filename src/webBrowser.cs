@@ -302,10 +302,11 @@ namespace Tracker_Dog
                     {
                         openinfNewTab = false;
                     }
-                    // Setting the combo text raises TextChanged, which looks up this engine's URL.
+                    // The engine's URL is looked up once the combo shows it.
                     DefaultSearchEngine = Convert.ToString(itemarray[1]);
 
                     cmboSearchEngines.Text = DefaultSearchEngine;
+                    SearchintheDatabase();
 
                     if (itemarray[2] != null && !(itemarray[2].Equals(System.DBNull.Value)))//enable_site_blocker
                     {
@@ -487,6 +488,9 @@ namespace Tracker_Dog
                 {
                     tabControl1.SelectedTab.Controls.Clear();
                     tabControl1.SelectedTab.Dispose();
+                    // Mono neither shows nor announces the page selected in its place.
+                    tabControl1.SelectedTab?.Show();
+                    updateTabTextandformText();
                 }
             }
             catch (Exception ex)

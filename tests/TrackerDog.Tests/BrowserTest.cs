@@ -76,6 +76,18 @@ namespace Tracker_Dog.Tests
         }
 
         /// <summary>
+        /// Starts again with the engine Finder stored in the engines table.
+        /// </summary>
+        protected static webBrowser StartWithAnEngine()
+        {
+            Start().Dispose();
+            DataTable engines = Read(SDKBase.ActiveTablePath);
+            engines.Rows.Add("Finder", "http://find.example/?q=keyword", "");
+            engines.DataSet.WriteXml(SDKBase.ActiveTablePath, XmlWriteMode.WriteSchema);
+            return Start();
+        }
+
+        /// <summary>
         /// Stores the one row of options.hbt, in the order of webBrowser.optionsTag.
         /// </summary>
         protected static void SetOptions(bool inTab, string engine, bool blocker, bool scripts, bool previousSession)

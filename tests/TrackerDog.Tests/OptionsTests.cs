@@ -8,17 +8,20 @@ namespace Tracker_Dog.Tests
         [Fact]
         public void Options_saved_in_the_editor_are_read_by_a_new_window()
         {
-            webBrowser window = Start();
+            webBrowser window = StartWithAnEngine();
             Click(window, "optionsToolStripMenuItem");
             optionsForm editor = Opened<optionsForm>();
-            Field<DataGridView>(editor, "Grid").Rows.Add("True", "", "True", "False", "False");
+            Field<DataGridView>(editor, "Grid").Rows.Add("True", "Finder", "False", "False", "False");
             Click(editor, "btnOK");
 
             Click(window, "newWindowToolStripMenuItem");
             webBrowser second = Opened<webBrowser>();
             Assert.True(second.openinfNewTab);
-            Assert.True(second.enabledsiteblocker);
+            Assert.False(second.enabledsiteblocker);
             Assert.False(second.enable_scripts);
+            Field<ToolStripTextBox>(second, "txtSearch").Text = "cats";
+            Call(second, "txtSearch_KeyDown", second, new KeyEventArgs(Keys.Enter));
+            WaitFor(() => second.Selectedbrowser.LocationURL == "http://find.example/?q=cats");
         }
     }
 }

@@ -7,15 +7,6 @@ namespace Tracker_Dog.Tests
 {
     public class SearchTests : BrowserTest
     {
-        static webBrowser StartWithAnEngine()
-        {
-            Start().Dispose();
-            System.Data.DataTable engines = Read(SDKBase.ActiveTablePath);
-            engines.Rows.Add("Finder", "http://find.example/?q=keyword", "");
-            engines.DataSet.WriteXml(SDKBase.ActiveTablePath, System.Data.XmlWriteMode.WriteSchema);
-            return Start();
-        }
-
         [Fact]
         public void Search_with_the_picked_engine_navigates_to_its_address_with_the_words()
         {

@@ -57,6 +57,9 @@ namespace Tracker_Dog.Tests
 
             Click(window, "brnRemoveTab");
             Assert.Equal(1, window.tabControl1.TabCount);
+            Assert.True(window.tabControl1.SelectedTab.Visible);
+            Visit(window, "http://third.example/");
+            Assert.Equal("http://third.example/", ((AxWebBrowser)window.tabControl1.SelectedTab.Controls[0]).LocationURL);
         }
 
         [Fact]
