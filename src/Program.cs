@@ -20,6 +20,7 @@ namespace Tracker_Dog
         public static HydroBugger.HydroBugger bugger = new HydroBugger.HydroBugger();
         public static BookmarksEditor BookMarksEditor;
         public static HistoryEditor HistoryEditor;
+        private static bool storingsession = false;
 
         [STAThread]
         static void Main()
@@ -33,13 +34,15 @@ namespace Tracker_Dog
         /// <summary>
         /// Reports the exception. If previous-session loading is enabled, it then stores the open
         /// tabs of Activewin as the session. Any old prevsession.session is deleted first, so the
-        /// session file is created afresh.
+        /// session file is created afresh. An error met while storing is only reported, so the
+        /// storing does not start over.
         /// </summary>
         public static void errorreporting(Exception ex)
         {
             bugger.TakeTheException2(ex, Application.ProductName, Application.ProductVersion);
-            if (webBrowser.enable_loadind_previous_session == true)
+            if (webBrowser.enable_loadind_previous_session == true && !storingsession)
             {
+                storingsession = true;
                 if (System.IO.File.Exists(Program.MozillaControlProfileFolder + @"\" + "prevsession.session") == true)
                 {
                     System.IO.File.Delete(Program.MozillaControlProfileFolder + @"\" + "prevsession.session");
@@ -55,6 +58,7 @@ namespace Tracker_Dog
                     webBrowser.SessionMgr.AddSiteRange(Activewin);
                     webBrowser.SessionMgr.SaveSession();
                 }
+                storingsession = false;
             }
 
         }
@@ -65,8 +69,9 @@ namespace Tracker_Dog
         public static void errorreporting(Exception ex, bool hideanddonothing, bool delbugtrackfile)
         {
             bugger.TakeTheException2(ex, Application.ProductName, Application.ProductVersion, hideanddonothing, delbugtrackfile);
-            if (webBrowser.enable_loadind_previous_session == true)
+            if (webBrowser.enable_loadind_previous_session == true && !storingsession)
             {
+                storingsession = true;
                 if (System.IO.File.Exists(Program.MozillaControlProfileFolder + @"\" + "prevsession.session") == true)
                 {
                     System.IO.File.Delete(Program.MozillaControlProfileFolder + @"\" + "prevsession.session");
@@ -82,6 +87,7 @@ namespace Tracker_Dog
                     webBrowser.SessionMgr.AddSiteRange(Activewin);
                     webBrowser.SessionMgr.SaveSession();
                 }
+                storingsession = false;
             }
         }
         /// <summary>

@@ -85,9 +85,10 @@ namespace Tracker_Dog
                 else
                 {
                     // The folder is looked up first so that the path is built from the found
-                    // folder and not from null.
+                    // folder and not from null; when none is found, no file is made.
                     Program.FindMozillaControlProfileFolder();
-                    this.hbado.TableCreation(Program.MozillaControlProfileFolder + "\\" + SessionManager.sessionfilename, SessionManager.SessionsTag, (Application.ProductName + "-" + Application.ProductVersion));
+                    if (Program.MozillaControlProfileFolder != null)
+                        this.hbado.TableCreation(Program.MozillaControlProfileFolder + "\\" + SessionManager.sessionfilename, SessionManager.SessionsTag, (Application.ProductName + "-" + Application.ProductVersion));
 
                 }
 
@@ -219,7 +220,7 @@ namespace Tracker_Dog
                     if (Program.MozillaControlProfileFolder != null)
                     {
 
-                        if (File.Exists(Program.MozillaControlProfileFolder + "\\" + SessionManager.sessionfilename))
+                        if (File.Exists(Program.MozillaControlProfileFolder + "\\" + filename))
                         {
                             if (sessions.Tables[0] != null)
                             {

@@ -66,7 +66,7 @@ namespace Tracker_Dog
                     }
                 }
 
-                webBrowser.ScriptPath = Program.MozillaControlProfileFolder + @"\Scripts";
+                webBrowser.ScriptPath = Program.MozillaControlProfileFolder != null ? Program.MozillaControlProfileFolder + @"\Scripts" : null;
             }
             catch (Exception ex)
             {
@@ -190,7 +190,7 @@ namespace Tracker_Dog
                 hbado.CloseDataBase(newOptionsTables);
                 DataRow row;
                 row = form.options.Tables[0].Rows[0];
-                for (int i = 1; i < form.options.Tables[0].Rows.Count - 1; i++)
+                for (int i = form.options.Tables[0].Rows.Count - 1; i >= 1; i--)
                 {
                     form.options.Tables[0].Rows.RemoveAt(i);
                 }              

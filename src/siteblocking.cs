@@ -115,11 +115,18 @@ namespace Tracker_Dog
         {
             try
             {
-                object[] o = new object[siteBlocking.BlockedSiteTags.Length];
+                object[] o = new object[] { name, url, comment };
                
                 if (name != null && url != null && setblocked.Tables.Count > 0 )
                 {
-                    DataRow result = setblocked.Tables[0].Rows.Find(o);
+                    DataRow result = null;
+                    foreach (DataRow row in setblocked.Tables[0].Rows)
+                    {
+                        if (String.Join("\n", row.ItemArray) == String.Join("\n", o))
+                        {
+                            result = row;
+                        }
+                    }
                     if (result != null)
                     {
                         setblocked.Tables[0].Rows.Remove(result);
@@ -251,7 +258,7 @@ namespace Tracker_Dog
                         System.Windows.Forms.HtmlElementCollection elements = doc.All;
                         if (elements != null)
                         {
-                            System.Windows.Forms.HtmlElementCollection scripts = elements.GetElementsByName("script");
+                            System.Windows.Forms.HtmlElementCollection scripts = doc.GetElementsByTagName("script");
                             if (scripts != null)
                             {
                                 for (int i = 0; i < scripts.Count; i++)

@@ -28,6 +28,7 @@ namespace Tracker_Dog
         }
         public webBrowser(WareForms.WareForm parent)
         {
+            InitializeComponent();
             if (parent != null)
             {
                 this.MdiParent = (System.Windows.Forms.Form)parent;

@@ -486,6 +486,7 @@ namespace Tracker_Dog
             {
                 if (tabControl1.TabPages.Count > 0)
                 {
+                    tabControl1.SelectedTab.Controls[0].Dispose();
                     tabControl1.SelectedTab.Controls.Clear();
                     tabControl1.SelectedTab.Dispose();
                     // Mono neither shows nor announces the page selected in its place.
@@ -520,11 +521,11 @@ namespace Tracker_Dog
             }
             catch (Exception ex)
             {
-                // Errors whose message matches the "not in a valid state" COM message, or whose
-                // text matches the LocationURL message, go through the other errorreporting
+                // Errors whose message matches the "not in a valid state" COM message, or the
+                // LocationURL message, go through the other errorreporting
                 // overload with (true, true). All other errors are reported normally.
                 COMException comex = new COMException("Browser is not in a valid state");
-                if (!ex.ToString().Equals("Property get of 'LocationURL' cannot be invoked at this time.") && !ex.Message.Equals(comex.Message))
+                if (!ex.Message.Equals("Property get of 'LocationURL' cannot be invoked at this time.") && !ex.Message.Equals(comex.Message))
                 {
                     Program.errorreporting(ex);
                 }
@@ -650,7 +651,7 @@ namespace Tracker_Dog
                 if (!openinfNewTab)
                 {
                     webBrowser addedwin = new webBrowser();
-                    e.ppDisp = addedwin.Browser;
+                    e.ppDisp = addedwin.Browser.Application;
                     addedwin.Show();
                 }
                 else if (!actorstoppopups(Selectedbrowser.LocationURL, Selectedbrowser))//prevents pop ups to from being open in the ne tabs
@@ -1061,8 +1062,8 @@ namespace Tracker_Dog
 
         /// <summary>
         /// Only direct children of the form are scanned. Each browser found is stopped. A caught
-        /// error that equals the "not in a valid state" COMException goes through the other
-        /// errorreporting overload.
+        /// error with the message of the "not in a valid state" COMException goes through the
+        /// other errorreporting overload.
         /// </summary>
         private void webBrowser_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -1080,7 +1081,7 @@ namespace Tracker_Dog
             catch (Exception ex)
             {
                 COMException comex = new COMException("Browser is not in a valid state");
-                if (!ex.Equals(comex))
+                if (!ex.Message.Equals(comex.Message))
                 {
                     Program.errorreporting(ex);
                 }
@@ -1497,7 +1498,9 @@ namespace Tracker_Dog
         {
             try
             {
-                // The session name is read from the input box when its OK button is clicked.
+                // The session name is read from the input box when its OK button is clicked. A new
+                // box is made each time, since Ok closes (and so disposes) the last one.
+                inputbox = new WareInputBox();
                 inputbox.Text = Application.ProductName + "Give a name for the session";
                 inputbox.Show();
                 inputbox.btnOk.Click += new System.EventHandler(inputboxbtnok_clicked);
@@ -1706,9 +1709,12 @@ namespace Tracker_Dog
                 {
                     if (openinfNewTab)
                     {
-                        if(!actorstoppopups(HBrowser.LocationURL,Selectedbrowser))addNewTab();
-                        setFocustoNewTab();
-                        Selectedbrowser.Navigate(HBrowser.LocationURL);
+                        if(!actorstoppopups(HBrowser.LocationURL,Selectedbrowser))
+                        {
+                            addNewTab();
+                            setFocustoNewTab();
+                            Selectedbrowser.Navigate(HBrowser.LocationURL);
+                        }
                     }
                 }
             }

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using HydrobaseSDK;
 using Xunit;
 
 namespace Tracker_Dog.Tests
@@ -23,6 +25,27 @@ namespace Tracker_Dog.Tests
             Assert.Contains("reported on purpose", File.ReadAllText(HydroBugger.HydroBugger.BugTrackFile));
             Assert.Equal(new[] { "http://one.example/", "http://two.example/" },
                 Read(Program.MozillaControlProfileFolder + "\\" + SessionManager.sessionfilename).Rows.Cast<DataRow>().Select(r => r["url"]));
+        }
+
+        [Fact]
+        public void A_fault_met_while_storing_the_session_is_reported_without_storing_again()
+        {
+            StartAgain().Dispose();
+            SetOptions(false, "", false, false, true);
+            webBrowser window = Start();
+            Visit(window, "http://one.example/");
+            window.tabControl1.TabPages.Add("notes");
+            window.tabControl1.TabPages[1].Controls.Add(new Label());
+
+            Program.errorreporting(new InvalidOperationException("reported on purpose"));
+            Assert.Equal(new[] { "http://one.example/" },
+                Read(Program.MozillaControlProfileFolder + "\\" + SessionManager.sessionfilename).Rows.Cast<DataRow>().Select(r => r["url"]));
+
+            Directory.Delete(SDKBase.DataBasePath, true);
+            Program.MozillaControlProfileFolder = null;
+            Program.errorreporting(new InvalidOperationException("reported with no data folder"));
+            Assert.Contains("reported with no data folder", File.ReadAllText(HydroBugger.HydroBugger.BugTrackFile));
+            Assert.False(File.Exists("\\" + SessionManager.sessionfilename));
         }
     }
 }

@@ -23,5 +23,20 @@ namespace Tracker_Dog.Tests
             Call(second, "txtSearch_KeyDown", second, new KeyEventArgs(Keys.Enter));
             WaitFor(() => second.Selectedbrowser.LocationURL == "http://find.example/?q=cats");
         }
+
+        [Fact]
+        public void A_start_keeps_only_the_first_options_row()
+        {
+            Start().Dispose();
+            foreach (string engine in new[] { "First", "Second", "Third", "Fourth" })
+            {
+                SetOptions(false, engine, false, false, false);
+            }
+            Start();
+
+            System.Data.DataTable options = Read(Table(webBrowser.optionstablename));
+            Assert.Single(options.Rows);
+            Assert.Equal("First", options.Rows[0][1]);
+        }
     }
 }

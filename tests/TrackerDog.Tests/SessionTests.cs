@@ -36,6 +36,11 @@ namespace Tracker_Dog.Tests
             input.Controls.OfType<TextBox>().Single().Text = "work";
             input.btnOk.PerformClick();
             Assert.True(File.Exists(Program.MozillaControlProfileFolder + "\\work.session"));
+            Click(window, "saveSessionAsToolStripMenuItem");
+            input = Field<WareInputBox>(window, "inputbox");
+            input.Controls.OfType<TextBox>().Single().Text = "more";
+            input.btnOk.PerformClick();
+            Assert.Equal(3, Read(Program.MozillaControlProfileFolder + "\\more.session").Rows.Count);
 
             Click(window, "newWindowToolStripMenuItem");
             webBrowser second = Opened<webBrowser>();

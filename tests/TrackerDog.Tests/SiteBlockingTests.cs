@@ -1,3 +1,4 @@
+using AxSHDocVw;
 using Xunit;
 
 namespace Tracker_Dog.Tests
@@ -16,6 +17,27 @@ namespace Tracker_Dog.Tests
             Settle();
             Assert.Equal("", window.Selectedbrowser.LocationURL);
             Assert.True(window.hBrowStopped);
+
+            window.sitechecker.RemoveSite("ads", "ads.example", "");
+            Assert.True(window.sitechecker.CheckSiteIfallowed("http://ads.example/banner"));
+            Assert.Empty(Read(Table("blockedSites.hbt")).Rows);
+        }
+
+        [Fact]
+        public void With_tabs_on_a_blocked_address_of_the_hidden_browser_opens_in_no_tab()
+        {
+            Start().Dispose();
+            SetOptions(true, "", true, false, false);
+            webBrowser window = Start();
+            window.sitechecker.BlockSite("ads", "ads.example", "");
+            window.addNewTab();
+
+            AxWebBrowser hidden = Field<AxWebBrowser>(window, "HBrowser");
+            hidden.Navigate("http://ads.example/popup");
+            WaitFor(() => hidden.LocationURL == "http://ads.example/popup");
+            Settle();
+            Assert.Equal(2, window.tabControl1.TabCount);
+            Assert.Equal("", ((AxWebBrowser)window.tabControl1.TabPages[1].Controls[0]).LocationURL);
         }
 
         [Fact]

@@ -55,8 +55,10 @@ namespace Tracker_Dog.Tests
             Application.DoEvents();
             Assert.Equal("http://first.example/", Field<ToolStripTextBox>(window, "txtUrl").Text);
 
+            Control removed = window.tabControl1.SelectedTab.Controls[0];
             Click(window, "brnRemoveTab");
             Assert.Equal(1, window.tabControl1.TabCount);
+            Assert.True(removed.IsDisposed);
             Assert.True(window.tabControl1.SelectedTab.Visible);
             Visit(window, "http://third.example/");
             Assert.Equal("http://third.example/", ((AxWebBrowser)window.tabControl1.SelectedTab.Controls[0]).LocationURL);
