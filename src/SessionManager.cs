@@ -36,8 +36,8 @@ namespace Tracker_Dog
                     // Each tab's first control must be an AxWebBrowser. If it is not, the cast
                     // throws, the error is reported and no row is added.
                     AxWebBrowser b = (AxWebBrowser)p.Controls[0];
-                    o[0] = (string)b.LocationName;
-                    o[1] = (string)b.LocationURL;
+                    o[0] = b.LocationName;
+                    o[1] = b.LocationURL;
 
                     sessions.Tables[0].Rows.Add(o);
                 }
@@ -60,8 +60,8 @@ namespace Tracker_Dog
                         object[] o = new object[SessionManager.SessionsTag.Length];
 
                         AxWebBrowser b = (AxWebBrowser)p.Controls[0];
-                        o[0] = (string)b.LocationName;
-                        o[1] = (string)b.LocationURL;
+                        o[0] = b.LocationName;
+                        o[1] = b.LocationURL;
 
                         sessions.Tables[0].Rows.Add(o);
 

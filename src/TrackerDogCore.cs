@@ -148,16 +148,16 @@ namespace Tracker_Dog
             try
             {
                 hbado.CreateFolder(HydrobaseSDK.SDKBase.DataBasePath);
-                if (System.IO.File.Exists(Convert.ToString(HydrobaseSDK.SDKBase.DataBasePath + "\\"
-                                               + "SeachEngines.hbt")) == false && System.IO.File.Exists(Convert.ToString(HydrobaseSDK.SDKBase.DataBasePath + "\\"
-                                              + "options.hbt")) == false)
+                if (System.IO.File.Exists(HydrobaseSDK.SDKBase.DataBasePath + "\\"
+                                               + "SeachEngines.hbt") == false && System.IO.File.Exists(HydrobaseSDK.SDKBase.DataBasePath + "\\"
+                                              + "options.hbt") == false)
                 {
 
-                    hbado.TableCreation(Convert.ToString(HydrobaseSDK.SDKBase.DataBasePath + "\\"
-                                                                      + "SeachEngines.hbt"),
+                    hbado.TableCreation(HydrobaseSDK.SDKBase.DataBasePath + "\\"
+                                                                      + "SeachEngines.hbt",
                             webBrowser.SerachEngines, Application.ProductName + " - " + Application.ProductVersion);
-                    hbado.TableCreation(Convert.ToString(HydrobaseSDK.SDKBase.DataBasePath + "\\"
-                                                                      + "options.hbt"),
+                    hbado.TableCreation(HydrobaseSDK.SDKBase.DataBasePath + "\\"
+                                                                      + "options.hbt",
                               webBrowser.optionsTag, Application.ProductName + " - " + Application.ProductVersion);
                 }
 

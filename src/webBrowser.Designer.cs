@@ -31,7 +31,7 @@ namespace Tracker_Dog
             InitializeComponent();
             if (parent != null)
             {
-                this.MdiParent = (System.Windows.Forms.Form)parent;
+                this.MdiParent = parent;
 
             }
         }

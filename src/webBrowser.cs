@@ -1518,7 +1518,7 @@ namespace Tracker_Dog
                 SessionMgr.AddSiteRange(this);
                 // The entered name gets the ".session" extension.
                 SessionMgr.SaveSession(inputbox.TextInput+".session");
-                ((Form)inputbox).Close();
+                inputbox.Close();
             }
             catch (Exception ex)
             {
