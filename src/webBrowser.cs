@@ -437,7 +437,7 @@ namespace Tracker_Dog
             {
                 if (tabControl1.SelectedTab != null)
                 {
-                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];;
+                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];
                     Selectedbrowser.GoHome();
                 }
             }
@@ -453,7 +453,7 @@ namespace Tracker_Dog
             {
                 if (tabControl1.SelectedTab != null & txtUrl.Text!=null)
                 {
-                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];;
+                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];
                     Selectedbrowser.Navigate(txtUrl.Text);
                 }
             }
@@ -469,7 +469,7 @@ namespace Tracker_Dog
             {
                 if (tabControl1.SelectedTab != null)
                 {
-                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];;
+                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];
                     Selectedbrowser.GoForward();
                 }
             }
@@ -510,7 +510,7 @@ namespace Tracker_Dog
             {
                 if (tabControl1.SelectedTab != null && tabControl1.SelectedTab.Controls[0] != null && tabControl1.SelectedTab.Controls.Count > 0)
                 {
-                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];;
+                    Selectedbrowser = (AxWebBrowser)tabControl1.SelectedTab.Controls[0];
                     if (Selectedbrowser.LocationURL != null && Selectedbrowser.LocationURL != "" && !Selectedbrowser.LocationName.Equals(string.Empty) && !Selectedbrowser.LocationURL.Equals(string.Empty))
                     {
                         txtUrl.Text = Selectedbrowser.LocationURL;
@@ -629,7 +629,7 @@ namespace Tracker_Dog
                 if (tabControl1.TabPages.Count > 0)
                 {
                     tabControl1.SelectedTab = tabControl1.TabPages[tabControl1.TabPages.Count - 1];
-                    Selectedbrowser = (AxWebBrowser)tabControl1.TabPages[tabControl1.TabPages.Count - 1].Controls[0];;
+                    Selectedbrowser = (AxWebBrowser)tabControl1.TabPages[tabControl1.TabPages.Count - 1].Controls[0];
 
                 }
             }
