@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using HydroBugger;
 using Hydrobase;
 using System.IO;
-using HydroMultyUser;
 
 namespace Tracker_Dog
 {
@@ -120,18 +119,10 @@ namespace Tracker_Dog
         {
             try
             {
-                HydroMultyUserCore MulyUser=new HydroMultyUserCore();               
-                string datapath;
-                string[] dirs;
                 TrackerDogCore cr = new TrackerDogCore();
-                string[] myCommandLine = new string[6];
-                myCommandLine[1] = Application.ProductName + " - " + Application.ProductVersion;
                 cr.SetHydrobaseSDksettings(Activewin);
-                myCommandLine[4] = "SeachEngines.hbt";
-                datapath = HydrobaseSDK.SDKBase.DataBasePath;
                 
-                dirs = System.IO.Directory.GetDirectories(datapath);
-                datapath = datapath + "\\" + dirs;
+                System.IO.Directory.GetDirectories(HydrobaseSDK.SDKBase.DataBasePath);
                 MozillaControlProfileFolder = HydrobaseSDK.SDKBase.DataBasePath;
                 
             }

@@ -51,9 +51,6 @@ namespace Tracker_Dog
                 }
                 else
                 {
-                    string[] myCommandLine = new string[6];
-                    myCommandLine[1] = Application.ProductName + " - " + Application.ProductVersion;
-                    myCommandLine[4] = "SeachEngines.hbt";
                     Program.FindMozillaControlProfileFolder();
                 }
                 if (Program.MozillaControlProfileFolder != null)

@@ -183,12 +183,10 @@ namespace Tracker_Dog
         {
             try
             {
-                DataRow row;
                 if (cmbBox != null)
                 {
-                    foreach (DataRow us in set.Tables[0].Rows)
+                    foreach (DataRow row in set.Tables[0].Rows)
                     {
-                        row = us;
                         cmbBox.Items.Add(row.ItemArray[1]);
                     }
 
@@ -211,7 +209,6 @@ namespace Tracker_Dog
             try
             {
                 DataRowCollection rows;
-                DataRow row;
                 if (lstbox != null && cmbBox != null && cmbBox.Text != null)
                 {
                     lstbox.Items.Clear();
@@ -219,9 +216,8 @@ namespace Tracker_Dog
                     rows = ado.Search2(set, BookmarksTags[1], cmbBox.Text, bookmarkdatafile, 0);
                     if (rows != null)
                     {
-                        foreach (DataRow us in rows)
+                        foreach (DataRow row in rows)
                         {
-                            row = us;
                             lstbox.Items.Add(row.ItemArray[2]);
                         }
 

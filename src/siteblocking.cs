@@ -207,8 +207,6 @@ namespace Tracker_Dog
                 this.LoadAllowList();
                 if (url != null && stAllowed.Tables.Count > 0)
                 {
-                    DataRowCollection c = ado.Search2(stAllowed, AllowedSiteTags[1], url, AllowedSitesListFile, 0);
-
                     foreach (DataRow row in stAllowed.Tables[0].Rows)
                     {
                         object[] o = row.ItemArray;

@@ -20,7 +20,6 @@ namespace Tracker_Dog
             InitializeComponent();
             if (url != null)
             {
-                object o = url;
                 Browser.Navigate(url);
 
             }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AxSHDocVw;
 using Hydrobase;
@@ -524,8 +523,7 @@ namespace Tracker_Dog
                 // Errors whose message matches the "not in a valid state" COM message, or the
                 // LocationURL message, go through the other errorreporting
                 // overload with (true, true). All other errors are reported normally.
-                COMException comex = new COMException("Browser is not in a valid state");
-                if (!ex.Message.Equals("Property get of 'LocationURL' cannot be invoked at this time.") && !ex.Message.Equals(comex.Message))
+                if (!ex.Message.Equals("Property get of 'LocationURL' cannot be invoked at this time.") && !ex.Message.Equals("Browser is not in a valid state"))
                 {
                     Program.errorreporting(ex);
                 }
@@ -1062,8 +1060,8 @@ namespace Tracker_Dog
 
         /// <summary>
         /// Only direct children of the form are scanned. Each browser found is stopped. A caught
-        /// error with the message of the "not in a valid state" COMException goes through the
-        /// other errorreporting overload.
+        /// error with the COM message "Browser is not in a valid state" goes through the other
+        /// errorreporting overload.
         /// </summary>
         private void webBrowser_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -1080,8 +1078,7 @@ namespace Tracker_Dog
             }
             catch (Exception ex)
             {
-                COMException comex = new COMException("Browser is not in a valid state");
-                if (!ex.Message.Equals(comex.Message))
+                if (!ex.Message.Equals("Browser is not in a valid state"))
                 {
                     Program.errorreporting(ex);
                 }
