@@ -61,9 +61,9 @@ namespace Tracker_Dog
                 // when it is missing.
                 if (this.set.Tables[0].Rows.Count == 0)
                 {
-                    siteBlocking Selfset = new siteBlocking();
+                    siteBlocking sitechecker = new siteBlocking();
                     File.Delete(HydrobaseSDK.SDKBase.DataBasePath + "\\allowedSites.hbt");
-                    Selfset.CreateAllowedSiteList();
+                    sitechecker.CreateAllowedSiteList();
                     this.Close();
                 }
                 else

@@ -252,7 +252,7 @@ namespace Tracker_Dog
             {
                 if (win != null && win.tabControl1.TabCount > 0 && sessions.Tables[0] != null)
                 {
-                    AxWebBrowser edit = (AxWebBrowser)win.tabControl1.TabPages[0].Controls[0];
+                    AxWebBrowser firstbrowser = (AxWebBrowser)win.tabControl1.TabPages[0].Controls[0];
                     object[] o = sessions.Tables[0].Rows[0].ItemArray;
                     if (Convert.ToString(o[1]) != null)
                     {
@@ -261,7 +261,7 @@ namespace Tracker_Dog
                             win.addNewTab();
                         }
                     }
-                    edit.Navigate(Convert.ToString(o[1]));
+                    firstbrowser.Navigate(Convert.ToString(o[1]));
                     for (int i = 1; i < sessions.Tables[0].Rows.Count; i++)
                     {
                         object[] o2 = sessions.Tables[0].Rows[i].ItemArray;
@@ -286,7 +286,7 @@ namespace Tracker_Dog
             {
                 if (win != null && win.tabControl1.TabCount > 0 && sessions.Tables[0] != null)
                 {
-                    AxWebBrowser aedit = (AxWebBrowser)win.tabControl1.TabPages[0].Controls[0];
+                    AxWebBrowser firstbrowser = (AxWebBrowser)win.tabControl1.TabPages[0].Controls[0];
                     object[] o = sessions.Tables[0].Rows[0].ItemArray;
                     if (Convert.ToString(o[1]) != null)
                     {
@@ -295,7 +295,7 @@ namespace Tracker_Dog
                             win.addNewTab();
                         }
                     }
-                    aedit.Navigate(Convert.ToString(o[1]));
+                    firstbrowser.Navigate(Convert.ToString(o[1]));
                     for (int i = 1; i < sessions.Tables[0].Rows.Count;i++)
                     {
                         object[] o2 = sessions.Tables[0].Rows[i].ItemArray;

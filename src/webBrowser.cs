@@ -1549,8 +1549,8 @@ namespace Tracker_Dog
         {
             try
             {
-                HistoryEditor highist = new HistoryEditor();
-                highist.Show();
+                HistoryEditor historyeditor = new HistoryEditor();
+                historyeditor.Show();
             }
             catch (Exception ex)
             {
