@@ -25,9 +25,6 @@ namespace Tracker_Dog
         #region Components
 
         private Hydrobase.hydrobaseADO hbado = new Hydrobase.hydrobaseADO();
-        #endregion
-        #region Components
-
         private DataSet set = new DataSet();
         #endregion
 
