@@ -368,7 +368,7 @@ namespace Tracker_Dog
                     addedBrows.NavigateComplete2 += new DWebBrowserEvents2_NavigateComplete2EventHandler(Browser_NavigateComplete2);
                     addedBrows.PreviewKeyDown+=new PreviewKeyDownEventHandler(Browser_PreviewKeyDown);
                     // Keeps a reference to the browser just created.
-                    LastBrowserAdded = (AxWebBrowser)tabControl1.TabPages[tabControl1.TabPages.Count - 1].Controls[0];
+                    LastBrowserAdded = addedBrows;
                 }
                 else
                 {
@@ -381,7 +381,7 @@ namespace Tracker_Dog
                     addedBrows.ProgressChange += new DWebBrowserEvents2_ProgressChangeEventHandler(Browser_ProgressChange);
                     addedBrows.NavigateComplete2 += new DWebBrowserEvents2_NavigateComplete2EventHandler(Browser_NavigateComplete2);
                     addedBrows.PreviewKeyDown += new PreviewKeyDownEventHandler(Browser_PreviewKeyDown);
-                    LastBrowserAdded = (AxWebBrowser)tabControl1.TabPages[0].Controls[0];
+                    LastBrowserAdded = addedBrows;
 
                 }
             }
